@@ -42,8 +42,9 @@ namespace TestProject6
 
         public string LoadValue() {
             string filePath = @"C:\IterationValue.xml";
-            // Throws when the file is missing, so the save step has to run at least once before
-            // this one runs.
+            // Before the first iteration nothing has been saved, so there is no last value.
+            if (!System.IO.File.Exists(filePath))
+                return null;
             System.Xml.Linq.XElement dtsProperties = System.Xml.Linq.XElement.Load(filePath);
 
         

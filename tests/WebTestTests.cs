@@ -73,7 +73,7 @@ namespace TestProject6.Tests
         {
             Open("<input id='gbqfq'>");
             WebTest test = new WebTest();
-            test.SaveValue("");
+            File.Delete(@"C:\IterationValue.xml");
 
             Assert.Equal("a", Iterate(test, "a"));
             Assert.Equal("b", Iterate(test, "b"));
@@ -82,16 +82,13 @@ namespace TestProject6.Tests
         }
 
         [Fact]
-        public void StepsThrowWithoutASavedIteration()
+        public void StepThrowsWithoutASavedIterationElement()
         {
             Open("<input id='gbqfq'>");
             WebTest test = new WebTest { Data = new Dictionary<string, object> { ["Col1"] = "a" } };
 
-            File.Delete(@"C:\IterationValue.xml");
-            Assert.Throws<FileNotFoundException>(test.WebTest_CodedStep);
-
             File.WriteAllText(@"C:\IterationValue.xml", "<IterationValue />");
-            Assert.Throws<NullReferenceException>(() => test.LoadValue());
+            Assert.Throws<NullReferenceException>(test.WebTest_CodedStep);
         }
     }
 }
