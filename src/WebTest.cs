@@ -49,9 +49,7 @@ namespace TestProject6
 
         
             // Throws when there is no iteration element, because Element returns null.
-            string repeatSet = dtsProperties.Element("iteration").Value;
-
-            return repeatSet;
+            return dtsProperties.Element("iteration").Value;
         }
 
         [CodedStep(@"Enter text 'Telerik' in 'GbqfqText'")]
