@@ -34,9 +34,9 @@ namespace TestProject6
         public void SaveValue(string iterationText) {
 
             string filePath = @"C:\IterationValue.xml";
-            System.Xml.Linq.XElement dtsProperties = new System.Xml.Linq.XElement("IterationValue");
-            dtsProperties.Add(new System.Xml.Linq.XElement("iteration",iterationText));
-            dtsProperties.Save(filePath);
+            System.Xml.Linq.XElement root = new System.Xml.Linq.XElement("IterationValue");
+            root.Add(new System.Xml.Linq.XElement("iteration",iterationText));
+            root.Save(filePath);
         
         }
 
@@ -45,11 +45,11 @@ namespace TestProject6
             // Before the first iteration nothing has been saved, so there is no last value.
             if (!System.IO.File.Exists(filePath))
                 return null;
-            System.Xml.Linq.XElement dtsProperties = System.Xml.Linq.XElement.Load(filePath);
+            System.Xml.Linq.XElement root = System.Xml.Linq.XElement.Load(filePath);
 
         
             // Throws when there is no iteration element, because Element returns null.
-            return dtsProperties.Element("iteration").Value;
+            return root.Element("iteration").Value;
         }
 
         [CodedStep(@"Enter text 'Telerik' in 'GbqfqText'")]
